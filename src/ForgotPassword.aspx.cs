@@ -43,10 +43,6 @@ public partial class ForgotPassword : System.Web.UI.Page
                 message.IsBodyHtml = true;
 
                 System.Net.Mail.SmtpClient scl = new System.Net.Mail.SmtpClient();
-                scl.Host = "smtp.gmail.com";
-                scl.Port = 587;
-                scl.Credentials = new System.Net.NetworkCredential("<SMTP_USERNAME>", "<SMTP_PASSWORD>");
-                scl.EnableSsl = true;
                 scl.Send(message);
                 lbltxt.Text = "Your Password Details Sent to your mail";
                 txtFP.Text = "";
