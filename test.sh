@@ -3,6 +3,7 @@
 cd "$(dirname "$0")"
 dpkg -s mono-complete mono-fastcgi-server4 nginx python3-aiosmtpd >/dev/null 2>&1 || { apt-get update &&
     DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete mono-fastcgi-server4 nginx python3-aiosmtpd; } || exit 1
+mkdir -p build
 export MAILDIR=$PWD/build/mail
 rm -rf "$MAILDIR"
 ./start.sh tests/data.sql > build/site.log 2>&1 &
