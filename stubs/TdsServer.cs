@@ -93,15 +93,11 @@ class TdsServer
             {
                 int len = p[i + 1];
                 i += 2;
-                if (len > 0 && t == 0x68)
-                    v = p[i] != 0;
-                else if (len > 0 && t == 0x26)
-                    v = len == 1 ? p[i] : len == 2 ? BitConverter.ToInt16(p, i) : len == 4 ? BitConverter.ToInt32(p, i) : BitConverter.ToInt64(p, i);
+                if (len > 0 && t == 0x26)
+                    v = BitConverter.ToInt32(p, i);
                 else if (len > 0 && t == 0x6F)
                     v = new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(p, i))
                         .AddMilliseconds(Math.Round(BitConverter.ToUInt32(p, i + 4) / 0.3)).ToString("yyyy-MM-dd HH:mm:ss");
-                else if (len > 0 && t == 0x6D)
-                    v = len == 4 ? BitConverter.ToSingle(p, i) : BitConverter.ToDouble(p, i);
                 i += len;
             }
             if (n == 0)
@@ -152,8 +148,7 @@ class TdsServer
         {
             Type t = r.GetFieldType(c);
             info[c] = t == typeof(bool) ? new byte[] { 0x68, 1 } : t == typeof(int) ? new byte[] { 0x26, 4 }
-                : t == typeof(long) ? new byte[] { 0x26, 8 } : t == typeof(DateTime) ? new byte[] { 0x6F, 8 }
-                : t == typeof(double) ? new byte[] { 0x6D, 8 } : new byte[] { 0xE7, 0x40, 0x1F };
+                : t == typeof(DateTime) ? new byte[] { 0x6F, 8 } : new byte[] { 0xE7, 0x40, 0x1F };
             byte[] name = U.GetBytes(r.GetName(c));
             w.Write(0); w.Write((short)1); w.Write(info[c]);
             if (info[c][0] == 0xE7)
@@ -181,17 +176,13 @@ class TdsServer
                     w.Write(info[c][1]);
                     if (info[c][0] == 0x68)
                         w.Write(Convert.ToBoolean(v));
-                    else if (info[c][0] == 0x6D)
-                        w.Write(Convert.ToDouble(v));
-                    else if (info[c][0] == 0x6F)
+                    else if (info[c][0] == 0x26)
+                        w.Write(Convert.ToInt32(v));
+                    else
                     {
                         TimeSpan d = (DateTime)v - new DateTime(1900, 1, 1);
                         w.Write(d.Days); w.Write((int)Math.Round((d - TimeSpan.FromDays(d.Days)).TotalMilliseconds * 0.3));
                     }
-                    else if (info[c][1] == 4)
-                        w.Write(Convert.ToInt32(v));
-                    else
-                        w.Write(Convert.ToInt64(v));
                 }
             }
         }
