@@ -55,6 +55,7 @@ public partial class ForgotPassword : System.Web.UI.Page
         catch (Exception ex)
         {
             Console.WriteLine("{0} Exception caught.", ex);
+            lbltxt.Text = "Your Password Details could not be sent to your mail";
         }
 
 

@@ -6,7 +6,7 @@ class Browser
 {
     HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
     public string Html;
-    public HttpStatusCode Status;
+    public string Photo = "";
     Uri url;
 
     public string Get(string path)
@@ -14,7 +14,7 @@ class Browser
         return Load(http.GetAsync("http://127.0.0.1:8080/" + path).Result);
     }
 
-    // fields are "id=value" of the page's controls, or "__EVENTTARGET=..." and the like; fuImage=name uploads a photo.
+    // fields are "id=value" of the page's controls, or "__EVENTTARGET=..." and the like; fuImage=name uploads Photo as a photo of that name.
     public string Post(params string[] fields)
     {
         var form = new Dictionary<string, string>();
@@ -28,7 +28,7 @@ class Browser
         var content = new MultipartFormDataContent();
         foreach (var kv in form)
             if (kv.Key.EndsWith("fuImage"))
-                content.Add(new ByteArrayContent(new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }), kv.Key, kv.Value);
+                content.Add(new StringContent(Photo), kv.Key, kv.Value);
             else
                 content.Add(new StringContent(kv.Value), kv.Key);
         return Load(http.PostAsync(url, content).Result);
@@ -37,7 +37,6 @@ class Browser
     string Load(HttpResponseMessage response)
     {
         url = response.RequestMessage.RequestUri;
-        Status = response.StatusCode;
         return Html = response.Content.ReadAsStringAsync().Result;
     }
 }

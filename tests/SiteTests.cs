@@ -1,4 +1,3 @@
-using System.Net;
 using Xunit;
 
 // Each job of the site, driven over HTTP on the site that test.sh starts with data.sql.
@@ -100,21 +99,38 @@ public class SiteTests
         Assert.Contains("Network Cabling", b.Post("__EVENTTARGET=ctl00$body$grvActiveTenders", "__EVENTARGUMENT=Page$2"));
     }
 
+    static string[] Photos()
+    {
+        return Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "../../../../src/UserImage"), "*.jpg").Select(File.ReadAllText).ToArray();
+    }
+
     [Fact]
     public void RegisteredCompanyLogsIn()
     {
-        string email = Guid.NewGuid().ToString("N") + "@tender.test";
+        string email = b.Photo = Guid.NewGuid().ToString("N") + "@tender.test";
         b.Get("Online_Tendering_System/UserProfile.aspx");
         string cities = b.Post("ddlState=2", "__EVENTTARGET=ctl00$body$ddlState");
         Assert.Contains(">Mumbai<", cities);
         Assert.DoesNotContain(">Jaipur<", cities);
         Assert.Contains("You are successfully registered", b.Post("txtCompanyName=New Co", "txtFname=Asha", "txtLname=Patel",
-            "rblGender=Female", "txtAddress=1 Main Road", "ddlState=2", "ddlCity=3", "txtMobileno=9800000000", "fuImage=" + email + ".jpg",
+            "rblGender=Female", "txtAddress=1 Main Road", "ddlState=2", "ddlCity=3", "txtMobileno=9800000000", "fuImage=photo.jpg",
             "txtEmail=" + email, "txtPassword=secret1", "ddlHQ=Where were you born?", "txtHA=Pune", "rbtnUserType=Company", "btnUserProfile=Submit"));
         b.Post("txtUsername=" + email, "txtPass=secret1", "ddlUserType=Company", "btnLogin=Login");
         Assert.Contains("Signed in as " + email, b.Html);
-        b.Get("UserImage/" + email + ".jpg");
-        Assert.Equal(HttpStatusCode.OK, b.Status);
+        Assert.Contains(email, Photos());
+    }
+
+    [Fact]
+    public void RegistrationWithoutACityKeepsEachPhotoOfTheSameName()
+    {
+        string[] emails = { Guid.NewGuid().ToString("N") + "@tender.test", Guid.NewGuid().ToString("N") + "@tender.test" };
+        foreach (string email in emails)
+        {
+            b.Photo = email;
+            b.Get("Online_Tendering_System/UserProfile.aspx");
+            Assert.Contains("You are successfully registered", b.Post("fuImage=photo.jpg", "txtEmail=" + email, "txtPassword=secret1", "btnUserProfile=Submit"));
+        }
+        Assert.Subset(Photos().ToHashSet(), emails.ToHashSet());
     }
 
     [Fact]
@@ -134,10 +150,12 @@ public class SiteTests
         Assert.Contains(Directory.GetFiles(mail), f => File.ReadAllText(f).Contains("Your Password: acme123"));
     }
 
-    [Fact]
-    public void ForgotPasswordTellsAnUnknownEmail()
+    [Theory]
+    [InlineData("nobody@tender.test", "The Email you entered not exists.")]
+    [InlineData("ravi", "Your Password Details could not be sent to your mail")]
+    public void ForgotPasswordTellsWhyNoMailWasSent(string email, string message)
     {
         b.Get("ForgotPassword.aspx");
-        Assert.Contains("The Email you entered not exists.", b.Post("txtFP=nobody@tender.test", "btnSubmit=Submit"));
+        Assert.Contains(message, b.Post("txtFP=" + email, "btnSubmit=Submit"));
     }
 }

@@ -21,100 +21,101 @@ public partial class Home : System.Web.UI.Page
         string emailid = txtUsername.Text;
         string pass = txtPassword.Text;
         string constr = System.Web.Configuration.WebConfigurationManager.ConnectionStrings["cnstr"].ConnectionString;
-        SqlConnection con = new SqlConnection(constr);
-
-        con.Open();
-        if (ddlUserType.SelectedItem.Text == "Admin")
+        using (SqlConnection con = new SqlConnection(constr))
         {
-            string q1;
-            q1 = "SELECT EmailId,Password FROM Admin_Login WHERE EmailId = @EmailId AND Password = @Password ";
-            SqlCommand ad = new SqlCommand(q1, con);
-            ad.Parameters.AddWithValue("@EmailId", emailid);
-            ad.Parameters.AddWithValue("@Password", pass);
-            string adtype = (string)ad.ExecuteScalar();
-            if (adtype != null)
+            con.Open();
+            if (ddlUserType.SelectedItem.Text == "Admin")
             {
-                Session["UserAuthentication"] = emailid;
-                Session.Timeout = 20;
-                Response.Redirect("~/Admin/Admin_Homepage.aspx");
-            }
-            else
-            {
-                Session["UserAuthentication"] = "";
-                Label1.Text = "Invalid EmailId or Password";
-            }
-        }
-        else if (ddlUserType.SelectedItem.Text == "Company")
-        {
-            string q1;
-            q1 = "SELECT EmailId,Password FROM User_Profile WHERE EmailId = @EmailId AND Password = @Password AND Type = @Type ";
-            string q2 = "Select IsBlock from User_Profile where EmailId = @EmailId AND Password = @Password AND Type = @Type";
-            SqlCommand ad = new SqlCommand(q1, con);
-            ad.Parameters.AddWithValue("@EmailId", emailid);
-            ad.Parameters.AddWithValue("@Password", pass);
-            ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-            string adtype = (string)ad.ExecuteScalar();
-            if (adtype != null)
-            {
-                ad = new SqlCommand(q2, con);
+                string q1;
+                q1 = "SELECT EmailId,Password FROM Admin_Login WHERE EmailId = @EmailId AND Password = @Password ";
+                SqlCommand ad = new SqlCommand(q1, con);
                 ad.Parameters.AddWithValue("@EmailId", emailid);
                 ad.Parameters.AddWithValue("@Password", pass);
-                ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-                Boolean b = (Boolean)ad.ExecuteScalar();
-                if (b == false)
+                string adtype = (string)ad.ExecuteScalar();
+                if (adtype != null)
                 {
                     Session["UserAuthentication"] = emailid;
                     Session.Timeout = 20;
-                    Response.Redirect("~/Company/Company_Homepage.aspx");
+                    Response.Redirect("~/Admin/Admin_Homepage.aspx");
                 }
                 else
                 {
-                    Label1.Text = "Your Account is blocked";
+                    Session["UserAuthentication"] = "";
+                    Label1.Text = "Invalid EmailId or Password";
                 }
             }
-            else
+            else if (ddlUserType.SelectedItem.Text == "Company")
             {
-                Session["UserAuthentication"] = "";
-                Label1.Text = "Invalid EmailId and Password";
-            }
-        }
-        else if (ddlUserType.SelectedItem.Text == "Buyer")
-        {
-            String q1;
-            q1 = "SELECT EmailId,Password FROM User_Profile WHERE EmailId = @EmailId AND Password = @Password AND Type = @Type ";
-            string q2 = "Select IsBlock from User_Profile where EmailId = @EmailId AND Password = @Password AND Type = @Type";
-            SqlCommand ad = new SqlCommand(q1, con);
-            ad.Parameters.AddWithValue("@EmailId", emailid);
-            ad.Parameters.AddWithValue("@Password", pass);
-            ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-            string adtype = (string)ad.ExecuteScalar();
-            if (adtype != null)
-            {
-                ad = new SqlCommand(q2, con);
+                string q1;
+                q1 = "SELECT EmailId,Password FROM User_Profile WHERE EmailId = @EmailId AND Password = @Password AND Type = @Type ";
+                string q2 = "Select IsBlock from User_Profile where EmailId = @EmailId AND Password = @Password AND Type = @Type";
+                SqlCommand ad = new SqlCommand(q1, con);
                 ad.Parameters.AddWithValue("@EmailId", emailid);
                 ad.Parameters.AddWithValue("@Password", pass);
                 ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-                Boolean b = (Boolean)ad.ExecuteScalar();
-                if (b == false)
+                string adtype = (string)ad.ExecuteScalar();
+                if (adtype != null)
                 {
-                    Session["UserAuthentication"] = emailid;
-                    Session.Timeout = 20;
-                    Response.Redirect("~/Buyer/Buyer_Homepage.aspx");
+                    ad = new SqlCommand(q2, con);
+                    ad.Parameters.AddWithValue("@EmailId", emailid);
+                    ad.Parameters.AddWithValue("@Password", pass);
+                    ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
+                    Boolean b = (Boolean)ad.ExecuteScalar();
+                    if (b == false)
+                    {
+                        Session["UserAuthentication"] = emailid;
+                        Session.Timeout = 20;
+                        Response.Redirect("~/Company/Company_Homepage.aspx");
+                    }
+                    else
+                    {
+                        Label1.Text = "Your Account is blocked";
+                    }
                 }
                 else
                 {
-                    Label1.Text = "Your Account is blocked";
+                    Session["UserAuthentication"] = "";
+                    Label1.Text = "Invalid EmailId and Password";
+                }
+            }
+            else if (ddlUserType.SelectedItem.Text == "Buyer")
+            {
+                String q1;
+                q1 = "SELECT EmailId,Password FROM User_Profile WHERE EmailId = @EmailId AND Password = @Password AND Type = @Type ";
+                string q2 = "Select IsBlock from User_Profile where EmailId = @EmailId AND Password = @Password AND Type = @Type";
+                SqlCommand ad = new SqlCommand(q1, con);
+                ad.Parameters.AddWithValue("@EmailId", emailid);
+                ad.Parameters.AddWithValue("@Password", pass);
+                ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
+                string adtype = (string)ad.ExecuteScalar();
+                if (adtype != null)
+                {
+                    ad = new SqlCommand(q2, con);
+                    ad.Parameters.AddWithValue("@EmailId", emailid);
+                    ad.Parameters.AddWithValue("@Password", pass);
+                    ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
+                    Boolean b = (Boolean)ad.ExecuteScalar();
+                    if (b == false)
+                    {
+                        Session["UserAuthentication"] = emailid;
+                        Session.Timeout = 20;
+                        Response.Redirect("~/Buyer/Buyer_Homepage.aspx");
+                    }
+                    else
+                    {
+                        Label1.Text = "Your Account is blocked";
+                    }
+                }
+                else
+                {
+                    Session["UserAuthentication"] = "";
+                    Label1.Text = "Invalid EmailId or Password";
                 }
             }
             else
             {
-                Session["UserAuthentication"] = "";
-                Label1.Text = "Invalid EmailId or Password";
+                Response.Write("Select Valid User Type");
             }
-        }
-        else
-        {
-            Response.Write("Select Valid User Type");
         }
     }
 }

@@ -9,7 +9,7 @@
     </asp:RadioButtonList>
     Address <asp:TextBox ID="txtAddress" runat="server" TextMode="MultiLine" /><br />
     State <asp:DropDownList ID="ddlState" runat="server" AutoPostBack="True" OnSelectedIndexChanged="ddlState_SelectedIndexChanged" />
-    City <asp:DropDownList ID="ddlCity" runat="server" /><br />
+    City <asp:DropDownList ID="ddlCity" runat="server"><asp:ListItem Value="0">Select City</asp:ListItem></asp:DropDownList><br />
     Mobile No <asp:TextBox ID="txtMobileno" runat="server" /><br />
     Photo (.jpg) <asp:FileUpload ID="fuImage" runat="server" /><br />
     Email <asp:TextBox ID="txtEmail" runat="server" /><br />
