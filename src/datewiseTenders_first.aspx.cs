@@ -14,8 +14,8 @@ public partial class DatewiseTenders : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            DateTime d = Convert.ToDateTime(Request.QueryString["Udate"].ToString());
-            fillgrid(d);
+            DateTime date = Convert.ToDateTime(Request.QueryString["Udate"].ToString());
+            fillgrid(date);
         }
     }
     public void fillgrid(DateTime date)

@@ -60,8 +60,8 @@ public partial class Home : System.Web.UI.Page
                     ad.Parameters.AddWithValue("@EmailId", emailid);
                     ad.Parameters.AddWithValue("@Password", pass);
                     ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-                    Boolean b = (Boolean)ad.ExecuteScalar();
-                    if (b == false)
+                    Boolean isBlock = (Boolean)ad.ExecuteScalar();
+                    if (isBlock == false)
                     {
                         Session["UserAuthentication"] = emailid;
                         Session.Timeout = 20;
@@ -94,8 +94,8 @@ public partial class Home : System.Web.UI.Page
                     ad.Parameters.AddWithValue("@EmailId", emailid);
                     ad.Parameters.AddWithValue("@Password", pass);
                     ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-                    Boolean b = (Boolean)ad.ExecuteScalar();
-                    if (b == false)
+                    Boolean isBlock = (Boolean)ad.ExecuteScalar();
+                    if (isBlock == false)
                     {
                         Session["UserAuthentication"] = emailid;
                         Session.Timeout = 20;

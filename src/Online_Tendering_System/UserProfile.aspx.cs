@@ -58,8 +58,8 @@ public partial class UserProfile : System.Web.UI.Page
         string ext = Path.GetExtension(filename);
         if (ext == ".jpg")
         {
-            string vs = Server.MapPath("~/UserImage/") + filename;
-            fuImage.SaveAs(vs);
+            string path = Server.MapPath("~/UserImage/") + filename;
+            fuImage.SaveAs(path);
             string IMAGE = "~/UserImage/" + filename;
             b.UserImage = IMAGE;
 
@@ -133,8 +133,8 @@ public partial class UserProfile : System.Web.UI.Page
                     ad.Parameters.AddWithValue("@EmailId", emailid);
                     ad.Parameters.AddWithValue("@Password", pass);
                     ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-                    Boolean b = (Boolean)ad.ExecuteScalar();
-                    if (b == false)
+                    Boolean isBlock = (Boolean)ad.ExecuteScalar();
+                    if (isBlock == false)
                     {
                         Session["UserAuthentication"] = emailid;
                         Session.Timeout = 20;
@@ -167,8 +167,8 @@ public partial class UserProfile : System.Web.UI.Page
                     ad.Parameters.AddWithValue("@EmailId", emailid);
                     ad.Parameters.AddWithValue("@Password", pass);
                     ad.Parameters.AddWithValue("@Type", ddlUserType.SelectedItem.Text);
-                    Boolean b = (Boolean)ad.ExecuteScalar();
-                    if (b == false)
+                    Boolean isBlock = (Boolean)ad.ExecuteScalar();
+                    if (isBlock == false)
                     {
                         Session["UserAuthentication"] = emailid;
                         Session.Timeout = 20;
