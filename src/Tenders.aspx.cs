@@ -42,8 +42,7 @@ public partial class Tenders : System.Web.UI.Page
 
     private void FillProcess()
     { 
-        DataTable dt = new DataTable();
-        dt = d.selectTenderdetail();
+        DataTable dt = d.selectTenderdetail();
         if(dt.Rows.Count>0)
         {
             PagedDataSource ps = new PagedDataSource();
@@ -54,7 +53,7 @@ public partial class Tenders : System.Web.UI.Page
 
             this.ViewState["LP"] = ps.PageCount - 1;
 
-            Label1.Text = "Page:" + (Convert.ToInt16(ps.CurrentPageIndex)+1).ToString();
+            Label1.Text = "Page:" + (ps.CurrentPageIndex + 1);
             TenderList.DataSource = ps;
             TenderList.DataBind();
         }

@@ -60,8 +60,7 @@ public partial class UserProfile : System.Web.UI.Page
         {
             string path = Server.MapPath("~/UserImage/") + filename;
             fuImage.SaveAs(path);
-            string IMAGE = "~/UserImage/" + filename;
-            b.UserImage = IMAGE;
+            b.UserImage = "~/UserImage/" + filename;
 
         }
         b.Eid = txtEmail.Text;
