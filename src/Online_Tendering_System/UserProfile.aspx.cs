@@ -42,14 +42,7 @@ public partial class UserProfile : System.Web.UI.Page
         b.Compnm = txtCompanyName.Text;
         b.Fname = txtFname.Text;
         b.Lname = txtLname.Text;
-        if (rblGender.SelectedItem.ToString()== "Male")
-        {
-            b.gen = rblGender.SelectedItem.ToString();
-        }
-        else
-        {
-            b.gen = rblGender.SelectedItem.ToString();
-        }
+        b.gen = rblGender.SelectedItem.ToString();
         b.add = txtAddress.Text;
         b.sid =Convert.ToInt16(ddlState.SelectedValue);
         b.cid =Convert.ToInt16(ddlCity.SelectedValue);
@@ -67,14 +60,7 @@ public partial class UserProfile : System.Web.UI.Page
         b.pass = txtPassword.Text;
         b.HQ = ddlHQ.SelectedItem.ToString();
         b.HA = txtHA.Text;
-        if (rbtnUserType.SelectedItem.ToString() == "Company")
-        {
-            b.type = rbtnUserType.SelectedItem.ToString();
-        }
-        else
-        {
-            b.type = rbtnUserType.SelectedItem.ToString();
-        }
+        b.type = rbtnUserType.SelectedItem.ToString();
         b.IsBlock = 0;
         int n = d.fillUserProfile(b);
         if (n > 0)
